@@ -94,7 +94,8 @@ public static class Scenes
         }
         var centre = Car("Model_Cars_Centre", new Vector3(0, 0, 80));
         centre.AddComponent<isMove>().centerCars = new[] { centre };
-        Car("Model_Cars_NewsvanLeft3", new Vector3(40, 0, 30));
+        var van = Car("Model_Cars_NewsvanLeft3", new Vector3(40, 0, 30));
+        van.AddComponent<rightMove>().rightCars = new[] { van };
         Car("Model_Misc_Tow_Truck", new Vector3(60, 0, 30));
 
         var tires = new GameObject("truck").AddComponent<moveTires>();
