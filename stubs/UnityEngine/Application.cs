@@ -59,7 +59,7 @@ namespace UnityEngine
         static Dictionary<string, string> prefs;
 
         static Dictionary<string, string> Prefs => prefs ??= File.Exists(path)
-            ? File.ReadAllLines(path).Where(line => line.Contains('=')).ToDictionary(line => line[..line.IndexOf('=')], line => line[(line.IndexOf('=') + 1)..])
+            ? File.ReadAllLines(path).Select(line => line.Split('=', 2)).Where(pair => pair.Length == 2).ToDictionary(pair => pair[0], pair => pair[1])
             : new Dictionary<string, string>();
 
         public static string GetString(string key) => Prefs.TryGetValue(key, out var value) ? value : "";
