@@ -50,6 +50,20 @@ public class GridTests : GameTest
     }
 
     [Fact]
+    public void OncePressedNoOtherCellStartsALoad()
+    {
+        PlayerPrefs.SetString("LevelMClear", "True");
+        PlayerPrefs.SetString("LevelOClear", "True");
+        OpenGrid();
+        Engine.Click(new Vector2(150, 630));
+        Engine.Frame();
+        Engine.Click(new Vector2(675, 470));
+        Frames(3);
+        Assert.Equal(16, PlayerPrefs.GetInt("EnvNumber"));
+        Assert.Equal("NighMode", Engine.Scene);
+    }
+
+    [Fact]
     public void ALockedCellDoesNothing()
     {
         OpenGrid();

@@ -139,6 +139,16 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void WorkerStandsStillWhileAFlagIsSet()
+    {
+        Open("Level_1");
+        SimpleGUI.IsPause = true;
+        Frames(130);
+        Assert.Equal("walk", Find("worker").GetComponent<Animation>().playing);
+        Assert.Equal(0, Position("worker").z);
+    }
+
+    [Fact]
     public void AnimationRunsAgainOnceTheFlagClears()
     {
         Open("Level_1");

@@ -1033,9 +1033,7 @@ public class MainMenuScript : MonoBehaviour
             }
             if (PlayerPrefs.GetString("LevelMClear") == "True")
             {
-                // From level 14 on, the press handlers are not wrapped in clickonce, so every
-                // press starts another load request.
-                if (GUI.Button(L14Rect, string.Empty, skin.customStyles[28]))
+                if (GUI.Button(L14Rect, string.Empty, skin.customStyles[28]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 14);
                     PlayerPrefs.Save();
@@ -1048,6 +1046,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "Level_1";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else
@@ -1058,7 +1057,7 @@ public class MainMenuScript : MonoBehaviour
             }
             if (PlayerPrefs.GetString("LevelNClear") == "True")
             {
-                if (GUI.Button(L15Rect, string.Empty, skin.customStyles[29]))
+                if (GUI.Button(L15Rect, string.Empty, skin.customStyles[29]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 15);
                     PlayerPrefs.Save();
@@ -1071,6 +1070,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "Level_1";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else
@@ -1081,7 +1081,7 @@ public class MainMenuScript : MonoBehaviour
             }
             if (PlayerPrefs.GetString("LevelOClear") == "True")
             {
-                if (GUI.Button(L16Rect, string.Empty, skin.customStyles[34]))
+                if (GUI.Button(L16Rect, string.Empty, skin.customStyles[34]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 16);
                     PlayerPrefs.Save();
@@ -1095,6 +1095,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "NighMode";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else
@@ -1105,7 +1106,7 @@ public class MainMenuScript : MonoBehaviour
             }
             if (PlayerPrefs.GetString("LevelPClear") == "True")
             {
-                if (GUI.Button(L17Rect, string.Empty, skin.customStyles[35]))
+                if (GUI.Button(L17Rect, string.Empty, skin.customStyles[35]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 17);
                     PlayerPrefs.Save();
@@ -1118,6 +1119,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "NighMode";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else
@@ -1129,7 +1131,7 @@ public class MainMenuScript : MonoBehaviour
 
             if (PlayerPrefs.GetString("LevelQClear") == "True")
             {
-                if (GUI.Button(L18Rect, string.Empty, skin.customStyles[36]))
+                if (GUI.Button(L18Rect, string.Empty, skin.customStyles[36]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 18);
                     PlayerPrefs.Save();
@@ -1142,6 +1144,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "NighMode";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else
@@ -1152,7 +1155,7 @@ public class MainMenuScript : MonoBehaviour
             }
             if (PlayerPrefs.GetString("LevelRClear") == "True")
             {
-                if (GUI.Button(L19Rect, string.Empty, skin.customStyles[37]))
+                if (GUI.Button(L19Rect, string.Empty, skin.customStyles[37]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 19);
                     PlayerPrefs.Save();
@@ -1165,6 +1168,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "NighMode";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else
@@ -1175,7 +1179,7 @@ public class MainMenuScript : MonoBehaviour
             }
             if (PlayerPrefs.GetString("LevelSClear") == "True")
             {
-                if (GUI.Button(L20Rect, string.Empty, skin.customStyles[38]))
+                if (GUI.Button(L20Rect, string.Empty, skin.customStyles[38]) && clickonce)
                 {
                     PlayerPrefs.SetInt("EnvNumber", 20);
                     PlayerPrefs.Save();
@@ -1188,6 +1192,7 @@ public class MainMenuScript : MonoBehaviour
                     levelname = "NighMode";
                     async = Application.LoadLevelAsync(levelname);
                     loadingbar = true;
+                    clickonce = false;
                 }
             }
             else

@@ -39,10 +39,11 @@ public class moveforward : MonoBehaviour {
 
 
 
-		if(isWalk)
+		if(isWalk && Anim.enabled)
 		{
 
-			// Moves 0.09 units per frame, not scaled by Time.deltaTime.
+			// Moves 0.09 units per frame, not scaled by Time.deltaTime, and stands still while the
+			// animation is frozen.
 			this.transform.Translate (0, 0, 0.09f);
 		}
 	}
