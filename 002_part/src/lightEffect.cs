@@ -15,10 +15,10 @@ public class lightEffect : MonoBehaviour
 
     private void Update()
     {
-        float num = Vector3.Distance(this.player.position, base.transform.position);
+        float distance = Vector3.Distance(this.player.position, base.transform.position);
         // Strictly between 0 and 65 units away; a distance of exactly zero counts as far and hides
         // them.
-        if (num > 0f && num < 65f)
+        if (distance > 0f && distance < 65f)
         {
             this.flare1.gameObject.SetActive(true);
             this.flare2.gameObject.SetActive(true);
