@@ -72,7 +72,7 @@ public class MainMenuScript : MonoBehaviour
 
         // The language name is compared as a string later on; only "Chinese" and
         // "ChineseSimplified" select the Chinese art.
-        text = Application.systemLanguage.ToString();
+        language = Application.systemLanguage.ToString();
         playmusiconce = true;
 
         // These pause and result flags may still be set by the scene that was left, so they are
@@ -164,7 +164,7 @@ public class MainMenuScript : MonoBehaviour
         }
         PlayerPrefs.Save();
 
-        if (text.Equals("Chinese") || text.Equals("ChineseSimplified"))
+        if (language.Equals("Chinese") || language.Equals("ChineseSimplified"))
         {
 
             TitleCh.SetActive(true);
@@ -561,7 +561,7 @@ public class MainMenuScript : MonoBehaviour
     /// <summary>
     /// Holds the system language name, set in Start.
     /// </summary>
-    private string text;
+    private string language;
     /// <summary>
     /// Guard so that only one level load starts from the grid.
     /// </summary>
@@ -610,7 +610,7 @@ public class MainMenuScript : MonoBehaviour
             game_audio.GetComponent<AudioSource>().mute = true;
             panelObj.SetActive(false);
             Time.timeScale = 0;
-            if (text.Equals("Chinese") || text.Equals("ChineseSimplified"))
+            if (language.Equals("Chinese") || language.Equals("ChineseSimplified"))
             {
                 // The prompt is centred horizontally: x = (W - 0.7W) / 2 = 0.15W. Height comes
                 // from 0.9 of the width at the art's 830:320 ratio, so 1000 px wide gives about
@@ -651,7 +651,7 @@ public class MainMenuScript : MonoBehaviour
             // mid-load.
             if (!loadingbar)
             {
-                if (text.Equals("Chinese") || text.Equals("ChineseSimplified"))
+                if (language.Equals("Chinese") || language.Equals("ChineseSimplified"))
                 {
                     // The Chinese back button sits 0.025 of the height above the bottom edge; the
                     // English one sits 0.01 of the height above it.

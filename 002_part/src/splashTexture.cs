@@ -7,14 +7,14 @@ public class splashTexture : MonoBehaviour
     {
         // Invoke counts scaled time, so a zero time scale left behind would stall the splash.
         Time.timeScale = 1f;
-        this.text = Application.systemLanguage.ToString();
+        this.language = Application.systemLanguage.ToString();
         base.Invoke("loadScene", 5f);
     }
 
     private void OnGUI()
     {
         // Only Chinese and ChineseSimplified get the Chinese image; all others get English.
-        if (this.text.Equals("Chinese") || this.text.Equals("ChineseSimplified"))
+        if (this.language.Equals("Chinese") || this.language.Equals("ChineseSimplified"))
         {
             GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.splashTextureCh);
         }
@@ -34,5 +34,5 @@ public class splashTexture : MonoBehaviour
 
     public Texture splashTextureCh;
 
-    private string text;
+    private string language;
 }
