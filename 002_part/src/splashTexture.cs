@@ -16,11 +16,11 @@ public class splashTexture : MonoBehaviour
         // Only Chinese and ChineseSimplified get the Chinese image; all others get English.
         if (this.language.Equals("Chinese") || this.language.Equals("ChineseSimplified"))
         {
-            GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.splashTextureCh);
+            GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.splashTextureCh);
         }
         else
         {
-            GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.splashTextureEng);
+            GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.splashTextureEng);
         }
     }
 

@@ -13,11 +13,11 @@ public class textRotateTry : MonoBehaviour
 
     private void OnGUI()
     {
-        Vector2 pivotPoint = new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2));
+        Vector2 pivotPoint = new Vector2(Screen.width / 2, Screen.height / 2);
         // Angle wrapped within one turn for drawing; rotAngle itself keeps growing.
         GUIUtility.RotateAroundPivot(this.rotAngle % 360f, pivotPoint);
         // Centred square: width 1920, size 150 gives x 885.
-        GUI.DrawTexture(new Rect((float)((Screen.width - this.size) / 2), (float)((Screen.height - this.size) / 2), (float)this.size, (float)this.size), this.loadingTexture);
+        GUI.DrawTexture(new Rect((Screen.width - this.size) / 2, (Screen.height - this.size) / 2, this.size, this.size), this.loadingTexture);
     }
 
     public float rotAngle;
