@@ -61,9 +61,8 @@ public class MainMenuScript : MonoBehaviour
     void Start()
     {
         isSetting = false;        
-        // -1 is the value of SleepTimeout.NeverSleep, so the screen stays on while the menu is
-        // open.
-        Screen.sleepTimeout = -1;
+        // The screen stays on while the menu is open.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // Opens the single-load guard again; the grid buttons clear it once a load has started.
         clickonce = true;
         startClicked = false;
